@@ -68,7 +68,7 @@ internal sealed class EntryEditForm : System.Windows.Forms.Form
 		lblHodNazev.Text = Entry.GetCaption();
 		txtKomentar.Text = Entry.GetName();
 		lblKody.Text = Entry.GetDescription();
-		fbxSoubor.FilePath = Entry.GetFilePath();
+		fbxSoubor.FileName = Entry.GetFilePath();
 		return true;
 	}
 	/// <summary>
@@ -85,9 +85,9 @@ internal sealed class EntryEditForm : System.Windows.Forms.Form
 			Entry.GetContext().ShowError(StringTable.Get(1835196477));
 			return prubehOK;
 		}
-		if ( (string.IsNullOrEmpty(fbxSoubor.FilePath.Trim()) )  )
+		if ( (string.IsNullOrEmpty(fbxSoubor.FileName.Trim()) )  )
 		{
-			if (Entry.GetContext().AskQuestion(StringTable.Get(1835196590), StringTable.Get(1835188322), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) { return prubehOK; }
+			if (Entry.GetContext().ShowMessage(StringTable.Get(1835196590), StringTable.Get(1835188322), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) { return prubehOK; }
 		}
 		if (!string.IsNullOrEmpty(txtKomentar.Text))
 		{
@@ -95,14 +95,14 @@ internal sealed class EntryEditForm : System.Windows.Forms.Form
 			// instead of having them trimmed, and the text is stored exactly as typed.
 			if ( (txtKomentar.Text.StartsWith(" ")) || (txtKomentar.Text.EndsWith(" ")) )
 			{
-				if (Entry.GetContext().AskQuestion(StringTable.Get(1835196867), StringTable.Get(1835188322), MessageBoxButtons.YesNo, MessageBoxIcon.Question)  != DialogResult.Yes) { return prubehOK; }
+				if (Entry.GetContext().ShowMessage(StringTable.Get(1835196867), StringTable.Get(1835188322), MessageBoxButtons.YesNo, MessageBoxIcon.Question)  != DialogResult.Yes) { return prubehOK; }
 			}
 		}
-		if (!string.IsNullOrEmpty(fbxSoubor.FilePath))
+		if (!string.IsNullOrEmpty(fbxSoubor.FileName))
 		{
-			if ( (fbxSoubor.FilePath.StartsWith(" ")) || (fbxSoubor.FilePath.EndsWith(" ")) )
+			if ( (fbxSoubor.FileName.StartsWith(" ")) || (fbxSoubor.FileName.EndsWith(" ")) )
 			{
-				if (Entry.GetContext().AskQuestion(StringTable.Get(1835146842), StringTable.Get(1835188322), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) { return prubehOK; }
+				if (Entry.GetContext().ShowMessage(StringTable.Get(1835146842), StringTable.Get(1835188322), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) { return prubehOK; }
 			}
 		}
 		//
@@ -121,7 +121,7 @@ internal sealed class EntryEditForm : System.Windows.Forms.Form
 		}
 		// a ulozit
 		Entry.SetName(txtKomentar.Text);
-		Entry.SetFilePath(fbxSoubor.FilePath);
+		Entry.SetFilePath(fbxSoubor.FileName);
 		prubehOK = true;
 		return prubehOK;
 	}
@@ -163,7 +163,7 @@ internal sealed class EntryEditForm : System.Windows.Forms.Form
 		if (aWriter.Export())
 		{
 			// The path box changes only when Export reports success.
-			fbxSoubor.FilePath = aWriter.GetFileName();
+			fbxSoubor.FileName = aWriter.GetFileName();
 		}
 		this.Cursor = System.Windows.Forms.Cursors.Default;
 	}
@@ -260,15 +260,15 @@ internal sealed class EntryEditForm : System.Windows.Forms.Form
 		// 
 		// fbxSoubor
 		// 
-		this.fbxSoubor.FilePath = string.Empty;
-		this.fbxSoubor.ReadOnlyPath = false;
+		this.fbxSoubor.FileName = string.Empty;
+		this.fbxSoubor.ReadOnly = false;
 		this.fbxSoubor.Font = new System.Drawing.Font("Arial", 9F);
 		this.fbxSoubor.Location = new System.Drawing.Point(278, 37);
 		this.fbxSoubor.MaximumSize = new System.Drawing.Size(2333, 23);
-		this.fbxSoubor.MaxPathLength = 32767;
+		this.fbxSoubor.MaxLength = 32767;
 		this.fbxSoubor.Name = "fbxSoubor";
 		this.fbxSoubor.ButtonVisible = true;
-		this.fbxSoubor.ButtonImage = ((System.Drawing.Image)(resources.GetObject("fbxSoubor.ButtonImage")));
+		this.fbxSoubor.Image = ((System.Drawing.Image)(resources.GetObject("fbxSoubor.ButtonImage")));
 		this.fbxSoubor.Size = new System.Drawing.Size(239, 23);
 		this.fbxSoubor.TabIndex = 2;
 		this.fbxSoubor.Filter = null;

@@ -196,7 +196,7 @@ internal sealed class InvoiceXmlExporter
             return saved;
         }
         this.GetSavedFiles().Add(path);
-        this.GetContext().arr().Add(path);
+        this.GetContext().GetTemporaryFiles().Add(path);
         // A null document is how ExportAll knows there is no batch left to save.
         this.document = null;
         saved = true;
@@ -442,7 +442,7 @@ internal sealed class InvoiceXmlExporter
         node.AppendChild(group);
         // The element is written only when alw returns false for the column text; the second
         // partner group repeats this check.
-        if (!AppServices.az.alw(row[StringTable.hc(1835185163)].ToString()))
+        if (!AppServices.Instance.alw(row[StringTable.hc(1835185163)].ToString()))
         {
             element = owner.CreateElement(StringTable.hc(1835185176));
             element.InnerText = row[StringTable.hc(1835185163)].ToString();
@@ -504,7 +504,7 @@ internal sealed class InvoiceXmlExporter
 
         group = owner.CreateElement(StringTable.hc(1835143137));
         node.AppendChild(group);
-        if (!AppServices.az.alw(row[StringTable.hc(1835185163)].ToString()))
+        if (!AppServices.Instance.alw(row[StringTable.hc(1835185163)].ToString()))
         {
             element = owner.CreateElement(StringTable.hc(1835185176));
             element.InnerText = row[StringTable.hc(1835185163)].ToString();

@@ -607,11 +607,11 @@ internal sealed class MainForm : Form
 		runner = new BatchRunner(GetContext(), exporter.GetSavedFiles(), this, validator.GetPath());
 		if (!runner.RunBatch())
 		{
-			GetContext().ShowError(runner.ArchiveName());
+			GetContext().ShowError(runner.ArchiveName);
 			return result;
 		}
 		// Must precede MarkUnmatchedDocuments so that it sees the files this batch processed.
-		importer.SetProcessedCodes(runner.ProcessedFiles());
+		importer.SetProcessedCodes(runner.ProcessedFiles);
 		this.Text = textTemp;
 		if (!importer.MarkUnmatchedDocuments())
 		{
@@ -922,9 +922,9 @@ internal sealed class MainForm : Form
 		importer = new XmlInvoiceImporter(GetContext());
 		importer.SetImportDataType((ImportDataTypeEnum)comboBoxType.SelectedIndex);
 		importer.SetXmlPath(fileBoxInput.FileName);
-		importer.SetRateOne(numericRateOne.GetValue());
-		importer.SetRateTwo(numericRateTwo.GetValue());
-		importer.SetRateThree(numericRateThree.GetValue());
+		importer.SetRateOne(numericRateOne.Value);
+		importer.SetRateTwo(numericRateTwo.Value);
+		importer.SetRateThree(numericRateThree.Value);
 
 		importer.SetLookupKind((LookupKind)comboBoxLookup.SelectedIndex);
 		importer.SetDocumentCode(fileBoxDocument.FileName);

@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 /// <summary>
-/// Dialog that lists the e-mail rows from GetOptions().aqk(), shows the body of the current row and
+/// Dialog that lists the e-mail rows from GetOptions().GetHeaderTable(), shows the body of the current row and
 /// can hand the list to an external report tool. The session must be set before the form loads.
 /// </summary>
 internal sealed class ResultsForm : Form
@@ -81,7 +81,7 @@ internal sealed class ResultsForm : Form
         this.resultsGrid.AllowSelectRows = true;
         this.resultsGrid.dgwMain.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dgwMain_CellFormatting);
         this.bindingSource = new BindingSource();
-        this.bindingSource.DataSource = (object)this.GetSession().GetOptions().aqk();
+        this.bindingSource.DataSource = (object)this.GetSession().GetOptions().GetHeaderTable();
         this.resultsGrid.dgwMain.DataSource = (object)this.bindingSource;
         // The text box follows the binding source's current row.
         this.emailTextBox.DataBindings.Add("Text", (object)this.bindingSource, "Text2");
@@ -211,7 +211,7 @@ internal sealed class ResultsForm : Form
 
         DataSet DataSourceFile = new DataSet("DataSource");
         // Clone copies only the schema, so the imported rows keep the grid table's columns.
-        DataSourceInfoTable = this.GetSession().GetOptions().aqk().Clone();
+        DataSourceInfoTable = this.GetSession().GetOptions().GetHeaderTable().Clone();
         DataSourceFile.Tables.Add(DataSourceInfoTable);
         DataRow[] selectedRows;
         // Selected rows take priority. Otherwise the same filter and sorted column as the grid are
@@ -227,7 +227,7 @@ internal sealed class ResultsForm : Form
             if (!string.IsNullOrEmpty(this.resultsGrid.SortedColumnName))
                 sortExpression = string.Format("{0} {1}", this.resultsGrid.SortedColumnName, (this.resultsGrid.SortStyle == System.Windows.Forms.SortOrder.None ? "ASC" : "DESC"));
 
-            selectedRows = this.GetSession().GetOptions().aqk().Select(this.bindingSource.Filter, sortExpression);
+            selectedRows = this.GetSession().GetOptions().GetHeaderTable().Select(this.bindingSource.Filter, sortExpression);
         }
 
         foreach (DataRow each in selectedRows)
@@ -245,8 +245,8 @@ internal sealed class ResultsForm : Form
         }
         catch (Exception E)
         {
-            this.GetSession().GetModel().arz(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", xmlDataSourceFileName, System.Environment.NewLine, E.Message));
-            // On a write failure the method returns false before anything is registered in arr()
+            this.GetSession().GetModel().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", xmlDataSourceFileName, System.Environment.NewLine, E.Message));
+            // On a write failure the method returns false before anything is registered in GetTemporaryFiles()
             // or the form is disabled.
             return Result;
         }
@@ -257,12 +257,12 @@ internal sealed class ResultsForm : Form
         }
         catch (Exception E)
         {
-            this.GetSession().GetModel().arz(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", xmlInputDataSourceFileName, System.Environment.NewLine, E.Message));
+            this.GetSession().GetModel().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", xmlInputDataSourceFileName, System.Environment.NewLine, E.Message));
             return Result;
         }
 
-        this.GetSession().GetModel().arr().Add(xmlDataSourceFileName);
-        this.GetSession().GetModel().arr().Add(xmlInputDataSourceFileName);
+        this.GetSession().GetModel().GetTemporaryFiles().Add(xmlDataSourceFileName);
+        this.GetSession().GetModel().GetTemporaryFiles().Add(xmlInputDataSourceFileName);
 
         this.GetSession().GetModel().arv();
         // Pending UI messages are handled before the form is disabled, because the UI thread then
@@ -284,7 +284,7 @@ internal sealed class ResultsForm : Form
         }
         catch (Exception E)
         {
-            this.GetSession().GetModel().arz(string.Format("Nepodařilo se spustit aplikaci '{0}'.{1}{1}{2}", ProcessStartInfo.FileName, System.Environment.NewLine, E.Message));
+            this.GetSession().GetModel().ShowError(string.Format("Nepodařilo se spustit aplikaci '{0}'.{1}{1}{2}", ProcessStartInfo.FileName, System.Environment.NewLine, E.Message));
         }
 
         // Runs whether or not the tool started. Result is true whenever both XML files were
@@ -353,12 +353,12 @@ internal sealed class ResultsForm : Form
         this.StopActivateTimer();
         string FilePath = string.Empty;
         // With no attachments listed, the user gets a message and nothing is opened.
-        if (this.GetSession().GetOptions().aql().Count == 0)
+        if (this.GetSession().GetOptions().GetProcessedCodes().Count == 0)
         {
-            this.GetSession().GetModel().arx("Není vybrána příloha k emailové zprávě!");
+            this.GetSession().GetModel().ShowWarning("Není vybrána příloha k emailové zprávě!");
             return;
         }
-        foreach (string attachment in this.GetSession().GetOptions().aql())
+        foreach (string attachment in this.GetSession().GetOptions().GetProcessedCodes())
         {
             FilePath = attachment;
             ProcessStartInfo e = new ProcessStartInfo();
@@ -370,7 +370,7 @@ internal sealed class ResultsForm : Form
             catch (Exception ex)
             {
                 // The first failure is reported and the remaining attachments are not opened.
-                this.GetSession().GetModel().arz(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", FilePath, System.Environment.NewLine, ex.Message));
+                this.GetSession().GetModel().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", FilePath, System.Environment.NewLine, ex.Message));
                 return;
             }
         }

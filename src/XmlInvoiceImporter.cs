@@ -338,7 +338,7 @@ internal sealed class XmlInvoiceImporter
     private bool ValidateLookups()
     {
         bool result = false;
-        ExportWriter documentCodes = new ExportWriter(GetImportContext(), FileFormat.item6, GetImportContext().arp().ags(), GetImportContext().arp().agt(), GetImportDataType());
+        ExportWriter documentCodes = new ExportWriter(GetImportContext(), FileFormat.item6, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
 
         if (!documentCodes.aoo())
         {
@@ -359,31 +359,31 @@ internal sealed class XmlInvoiceImporter
 
         foreach (DataRow header in GetHeaderTable().Select(string.Format(StringTable.hc(1835187356), (int)RowStatus.chyba)))
         {
-            TranslateLookupValue(header, FormatCode.item0);
-            CheckLookupValue(header, header, FormatCode.item0, false);
-            TranslateLookupValue(header, FormatCode.item1);
-            CheckLookupValue(header, header, FormatCode.item1, false);
-            TranslateLookupValue(header, FormatCode.item2);
-            CheckLookupValue(header, header, FormatCode.item2, false);
-            TranslateLookupValue(header, FormatCode.item3);
-            CheckLookupValue(header, header, FormatCode.item3, false);
-            TranslateLookupValue(header, FormatCode.item4);
-            CheckLookupValue(header, header, FormatCode.item4, false);
-            TranslateLookupValue(header, FormatCode.item5);
-            CheckLookupValue(header, header, FormatCode.item5, false);
+            TranslateLookupValue(header, FormatCode.ItemOne);
+            CheckLookupValue(header, header, FormatCode.ItemOne, false);
+            TranslateLookupValue(header, FormatCode.ItemTwo);
+            CheckLookupValue(header, header, FormatCode.ItemTwo, false);
+            TranslateLookupValue(header, FormatCode.ItemThree);
+            CheckLookupValue(header, header, FormatCode.ItemThree, false);
+            TranslateLookupValue(header, FormatCode.ItemFour);
+            CheckLookupValue(header, header, FormatCode.ItemFour, false);
+            TranslateLookupValue(header, FormatCode.ItemFive);
+            CheckLookupValue(header, header, FormatCode.ItemFive, false);
+            TranslateLookupValue(header, FormatCode.ItemSix);
+            CheckLookupValue(header, header, FormatCode.ItemSix, false);
 
             foreach (DataRow detail in GetDetailTable().Select(string.Format(StringTable.hc(1835186719), header[StringTable.hc(1835174392)].ToString())))
             {
-                TranslateLookupValue(detail, FormatCode.item1);
-                CheckLookupValue(header, detail, FormatCode.item1, true);
-                TranslateLookupValue(detail, FormatCode.item2);
-                CheckLookupValue(header, detail, FormatCode.item2, true);
-                TranslateLookupValue(detail, FormatCode.item3);
-                CheckLookupValue(header, detail, FormatCode.item3, true);
-                TranslateLookupValue(detail, FormatCode.item4);
-                CheckLookupValue(header, detail, FormatCode.item4, true);
-                TranslateLookupValue(detail, FormatCode.item5);
-                CheckLookupValue(header, detail, FormatCode.item5, true);
+                TranslateLookupValue(detail, FormatCode.ItemTwo);
+                CheckLookupValue(header, detail, FormatCode.ItemTwo, true);
+                TranslateLookupValue(detail, FormatCode.ItemThree);
+                CheckLookupValue(header, detail, FormatCode.ItemThree, true);
+                TranslateLookupValue(detail, FormatCode.ItemFour);
+                CheckLookupValue(header, detail, FormatCode.ItemFour, true);
+                TranslateLookupValue(detail, FormatCode.ItemFive);
+                CheckLookupValue(header, detail, FormatCode.ItemFive, true);
+                TranslateLookupValue(detail, FormatCode.ItemSix);
+                CheckLookupValue(header, detail, FormatCode.ItemSix, true);
             }
         }
 
@@ -399,7 +399,7 @@ internal sealed class XmlInvoiceImporter
         string source;
         switch (kind)
         {
-            case FormatCode.item0:
+            case FormatCode.ItemOne:
                 {
                     column = StringTable.hc(1835186741);
                     writer = itemOneWriter;
@@ -407,7 +407,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item1:
+            case FormatCode.ItemTwo:
                 {
                     column = StringTable.hc(1835186831);
                     writer = itemTwoWriter;
@@ -415,7 +415,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item2:
+            case FormatCode.ItemThree:
                 {
                     column = StringTable.hc(1835186892);
                     writer = itemThreeWriter;
@@ -423,7 +423,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item3:
+            case FormatCode.ItemFour:
                 {
                     column = StringTable.hc(1835186956);
                     writer = itemFourWriter;
@@ -431,7 +431,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item4:
+            case FormatCode.ItemFive:
                 {
                     column = StringTable.hc(1835187017);
                     writer = itemFiveWriter;
@@ -439,7 +439,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item5:
+            case FormatCode.ItemSix:
                 {
                     column = StringTable.hc(1835187059);
                     writer = itemSixWriter;
@@ -479,7 +479,7 @@ internal sealed class XmlInvoiceImporter
 
         switch (kind)
         {
-            case FormatCode.item0:
+            case FormatCode.ItemOne:
                 {
                     column = StringTable.hc(1835186741);
                     enabled = GetItemOneEnabled();
@@ -487,7 +487,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item1:
+            case FormatCode.ItemTwo:
                 {
                     column = StringTable.hc(1835186831);
                     enabled = GetItemTwoEnabled();
@@ -495,7 +495,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item2:
+            case FormatCode.ItemThree:
                 {
                     column = StringTable.hc(1835186892);
                     enabled = GetItemThreeEnabled();
@@ -503,7 +503,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item3:
+            case FormatCode.ItemFour:
                 {
                     column = StringTable.hc(1835186956);
                     enabled = GetItemFourEnabled();
@@ -511,7 +511,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item4:
+            case FormatCode.ItemFive:
                 {
                     column = StringTable.hc(1835187017);
                     enabled = GetItemFiveEnabled();
@@ -519,7 +519,7 @@ internal sealed class XmlInvoiceImporter
                     break;
                 }
 
-            case FormatCode.item5:
+            case FormatCode.ItemSix:
                 {
                     column = StringTable.hc(1835187059);
                     enabled = GetItemSixEnabled();
@@ -548,11 +548,11 @@ internal sealed class XmlInvoiceImporter
         bool result = false;
         if (GetItemOneEnabled())
         {
-            itemOneLoader = new ItemLoader(GetImportContext(), GetItemOneKey(), FormatCode.item0, GetImportDataType());
+            itemOneLoader = new ItemLoader(GetImportContext(), GetItemOneKey(), FormatCode.ItemOne, GetImportDataType());
             itemOneLoader.akp();
         }
 
-        itemOneWriter = new ExportWriter(GetImportContext(), FileFormat.item3, GetImportContext().arp().ags(), GetImportContext().arp().agt(), GetImportDataType());
+        itemOneWriter = new ExportWriter(GetImportContext(), FileFormat.item3, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemOneWriter.aoo())
         {
             SetLastError(itemOneWriter.aam());
@@ -561,11 +561,11 @@ internal sealed class XmlInvoiceImporter
 
         if (GetItemTwoEnabled())
         {
-            itemTwoLoader = new ItemLoader(GetImportContext(), GetItemTwoKey(), FormatCode.item1, GetImportDataType());
+            itemTwoLoader = new ItemLoader(GetImportContext(), GetItemTwoKey(), FormatCode.ItemTwo, GetImportDataType());
             itemTwoLoader.akp();
         }
 
-        itemTwoWriter = new ExportWriter(GetImportContext(), FileFormat.item4, GetImportContext().arp().ags(), GetImportContext().arp().agt(), GetImportDataType());
+        itemTwoWriter = new ExportWriter(GetImportContext(), FileFormat.item4, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemTwoWriter.aoo())
         {
             SetLastError(itemTwoWriter.aam());
@@ -574,11 +574,11 @@ internal sealed class XmlInvoiceImporter
 
         if (GetItemThreeEnabled())
         {
-            itemThreeLoader = new ItemLoader(GetImportContext(), GetItemThreeKey(), FormatCode.item2, GetImportDataType());
+            itemThreeLoader = new ItemLoader(GetImportContext(), GetItemThreeKey(), FormatCode.ItemThree, GetImportDataType());
             itemThreeLoader.akp();
         }
 
-        itemThreeWriter = new ExportWriter(GetImportContext(), FileFormat.item5, GetImportContext().arp().ags(), GetImportContext().arp().agt(), GetImportDataType());
+        itemThreeWriter = new ExportWriter(GetImportContext(), FileFormat.item5, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemThreeWriter.aoo())
         {
             SetLastError(itemThreeWriter.aam());
@@ -587,11 +587,11 @@ internal sealed class XmlInvoiceImporter
 
         if (GetItemFourEnabled())
         {
-            itemFourLoader = new ItemLoader(GetImportContext(), GetItemFourKey(), FormatCode.item3, GetImportDataType());
+            itemFourLoader = new ItemLoader(GetImportContext(), GetItemFourKey(), FormatCode.ItemFour, GetImportDataType());
             itemFourLoader.akp();
         }
 
-        itemFourWriter = new ExportWriter(GetImportContext(), FileFormat.item0, GetImportContext().arp().ags(), GetImportContext().arp().agt(), GetImportDataType());
+        itemFourWriter = new ExportWriter(GetImportContext(), FileFormat.item0, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemFourWriter.aoo())
         {
             SetLastError(itemFourWriter.aam());
@@ -600,11 +600,11 @@ internal sealed class XmlInvoiceImporter
 
         if (GetItemFiveEnabled())
         {
-            itemFiveLoader = new ItemLoader(GetImportContext(), GetItemFiveKey(), FormatCode.item4, GetImportDataType());
+            itemFiveLoader = new ItemLoader(GetImportContext(), GetItemFiveKey(), FormatCode.ItemFive, GetImportDataType());
             itemFiveLoader.akp();
         }
 
-        itemFiveWriter = new ExportWriter(GetImportContext(), FileFormat.item1, GetImportContext().arp().ags(), GetImportContext().arp().agt(), GetImportDataType());
+        itemFiveWriter = new ExportWriter(GetImportContext(), FileFormat.item1, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemFiveWriter.aoo())
         {
             SetLastError(itemFiveWriter.aam());
@@ -613,11 +613,11 @@ internal sealed class XmlInvoiceImporter
 
         if (GetItemSixEnabled())
         {
-            itemSixLoader = new ItemLoader(GetImportContext(), GetItemSixKey(), FormatCode.item5, GetImportDataType());
+            itemSixLoader = new ItemLoader(GetImportContext(), GetItemSixKey(), FormatCode.ItemSix, GetImportDataType());
             itemSixLoader.akp();
         }
 
-        itemSixWriter = new ExportWriter(GetImportContext(), FileFormat.item2, GetImportContext().arp().ags(), GetImportContext().arp().agt(), GetImportDataType());
+        itemSixWriter = new ExportWriter(GetImportContext(), FileFormat.item2, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemSixWriter.aoo())
         {
             SetLastError(itemSixWriter.aam());
@@ -697,7 +697,7 @@ internal sealed class XmlInvoiceImporter
             }
             else
             {
-                ConfigSettings settings = GetImportContext().arp().asg();
+                ConfigSettings settings = GetImportContext().GetSettings();
                 string query = StringTable.hc(1835186148);
                 string[] conditions = new string[1];
                 conditions[0] = string.Format(StringTable.hc(1835186165), GetPartnerColumn(), partnerId);
@@ -723,7 +723,7 @@ internal sealed class XmlInvoiceImporter
                     }
                     else
                     {
-                        row[StringTable.hc(1835185163)] = AppServices.az.kd();
+                        row[StringTable.hc(1835185163)] = AppServices.Instance.kd();
                         partnerIds.Add(key, row[StringTable.hc(1835185163)].ToString());
                     }
                 }
@@ -869,7 +869,7 @@ internal sealed class XmlInvoiceImporter
         row[StringTable.hc(1835186956)] = GetNodeText(node, string.Format(StringTable.hc(1835183243), headerPath, prefix));
         row[StringTable.hc(1835187017)] = GetNodeText(node, string.Format(StringTable.hc(1835183270), headerPath, prefix));
         row[StringTable.hc(1835187059)] = GetNodeText(node, string.Format(StringTable.hc(1835183303), headerPath, prefix));
-        row[StringTable.hc(1835185163)] = AppServices.az.kc();
+        row[StringTable.hc(1835185163)] = AppServices.Instance.kc();
         row[StringTable.hc(1835185737)] = GetNodeText(node, string.Format(StringTable.hc(1835183328), headerPath, prefix));
         row[StringTable.hc(1835172877)] = GetNodeText(node, string.Format(StringTable.hc(1835183371), headerPath, prefix));
         row[StringTable.hc(1835183421)] = GetNodeText(node, string.Format(StringTable.hc(1835183436), headerPath, prefix));
@@ -1200,13 +1200,13 @@ internal sealed class XmlInvoiceImporter
         {
             query = StringTable.hc(1835196320);
             string[] conditions = new string[3];
-            conditions[0] = string.Format(StringTable.hc(1835196337), GetImportContext().arp().ash().fm);
+            conditions[0] = string.Format(StringTable.hc(1835196337), GetImportContext().GetSettings().GetDatabaseName());
             conditions[1] = string.Format(StringTable.hc(1835196352), documentNumber);
             conditions[2] = StringTable.hc(1835196379);
             filter = QueryService.cw.acj(conditions);
         }
 
-        if (QueryService.aci((QueryConnection)GetImportContext().arp().asg(), query, filter, (SortSpec)null, (PagingSpec)null, 0, -1) != null)
+        if (QueryService.aci((QueryConnection)GetImportContext().GetSettings(), query, filter, (SortSpec)null, (PagingSpec)null, 0, -1) != null)
         {
             result = true;
         }
