@@ -102,6 +102,7 @@ internal sealed class ItemLoader
                 return false;
             }
             dialog.Grid.EndEdit();
+            dialog.BindingContext[table].EndCurrentEdit();
             Directory.CreateDirectory(GetFolder());
             table.WriteXml(GetPath(name), XmlWriteMode.WriteSchema);
             result = name;
