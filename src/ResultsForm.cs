@@ -225,7 +225,7 @@ internal sealed class ResultsForm : Form
         {
             string sortExpression = string.Empty;
             if (!string.IsNullOrEmpty(this.resultsGrid.SortedColumnName))
-                sortExpression = string.Format("{0} {1}", this.resultsGrid.SortedColumnName, (this.resultsGrid.SortStyle == System.Windows.Forms.SortOrder.None ? "ASC" : "DESC"));
+                sortExpression = string.Format("{0} {1}", this.resultsGrid.SortedColumnName, (this.resultsGrid.SortStyle == System.Windows.Forms.SortOrder.Descending ? "DESC" : "ASC"));
 
             selectedRows = this.GetSession().GetOptions().GetHeaderTable().Select(this.bindingSource.Filter, sortExpression);
         }
