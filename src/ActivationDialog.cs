@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
@@ -43,40 +43,20 @@ internal sealed class ActivationDialog
     /// </summary>
     public bool Run()
     {
-        using (Form form = new Form())
+        DataTable data = new DataTable("Licence");
+        data.Columns.Add("Licence");
+        data.Columns.Add("Value");
+        data.Rows.Add("Product", productCode);
+        data.Rows.Add("Licence number", licenseNumber);
+        data.Rows.Add("Licence key", GetShownKey());
+        if (!permanent)
         {
-            form.Text = title;
-            form.FormBorderStyle = FormBorderStyle.FixedDialog;
-            form.StartPosition = FormStartPosition.CenterParent;
-            form.ClientSize = new Size(380, 150);
-            form.MaximizeBox = false;
-            form.MinimizeBox = false;
-            form.ShowInTaskbar = false;
-            Label data = new Label();
-            data.Dock = DockStyle.Fill;
-            data.Padding = new Padding(10);
-            data.Text = "Product: " + productCode + Environment.NewLine
-                + "Licence number: " + licenseNumber + Environment.NewLine
-                + "Licence key: " + GetShownKey()
-                + (permanent ? string.Empty : Environment.NewLine + "Valid until: " + expiration.ToShortDateString());
-            Button okButton = new Button();
-            okButton.Text = "OK";
-            okButton.DialogResult = DialogResult.OK;
-            okButton.Dock = DockStyle.Right;
-            Button cancelButton = new Button();
-            cancelButton.Text = "Cancel";
-            cancelButton.DialogResult = DialogResult.Cancel;
-            cancelButton.Dock = DockStyle.Right;
-            Panel buttons = new Panel();
-            buttons.Dock = DockStyle.Bottom;
-            buttons.Height = 30;
-            buttons.Controls.Add(okButton);
-            buttons.Controls.Add(cancelButton);
-            form.Controls.Add(data);
-            form.Controls.Add(buttons);
-            form.AcceptButton = okButton;
-            form.CancelButton = cancelButton;
-            return form.ShowDialog(owner) == DialogResult.OK;
+            data.Rows.Add("Valid until", expiration.ToShortDateString());
+        }
+        using (GridDialog dialog = new GridDialog(title, false, false))
+        {
+            dialog.Grid.DataSource = data;
+            return dialog.ShowDialog(owner) == DialogResult.OK;
         }
     }
 }

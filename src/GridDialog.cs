@@ -3,7 +3,8 @@ using System.Windows.Forms;
 
 /// <summary>
 /// A dialog around one grid, with OK and Cancel, and on request a name box above the grid.
-/// ExportWriter picks a row of a list with it, ItemLoader edits a translation table.
+/// ExportWriter picks a row of a list with it, ItemLoader edits a translation table, and
+/// ActivationDialog shows the licence data.
 /// </summary>
 internal sealed class GridDialog : Form
 {
