@@ -73,7 +73,8 @@ internal sealed class ItemLoader
 
     /// <summary>
     /// Lets the user choose a table by name, or type a new name, and edit its rows. On OK the
-    /// table is saved and its name becomes the result; false on Cancel or without a name.
+    /// table is saved, without the rows that have neither Source nor Target, and its name becomes
+    /// the result; false on Cancel or without a name.
     /// </summary>
     public bool Edit()
     {
@@ -103,6 +104,10 @@ internal sealed class ItemLoader
             }
             dialog.Grid.EndEdit();
             dialog.BindingContext[table].EndCurrentEdit();
+            foreach (DataRow row in table.Select("ISNULL(" + SourceColumn + ", '') = '' AND ISNULL(" + TargetColumn + ", '') = ''"))
+            {
+                table.Rows.Remove(row);
+            }
             Directory.CreateDirectory(GetFolder());
             table.WriteXml(GetPath(name), XmlWriteMode.WriteSchema);
             result = name;

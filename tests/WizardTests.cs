@@ -94,6 +94,8 @@ public class WizardTests
                 GridDialog grid = (GridDialog)dialog;
                 grid.NameBox.Text = "units";
                 ((DataTable)grid.Grid.DataSource).Rows.Add("ks", "pcs");
+                ((DataTable)grid.Grid.DataSource).Rows.Add("m", "metre");
+                grid.Grid.CurrentCell = grid.Grid.Rows[grid.Grid.NewRowIndex].Cells[0];
                 dialog.DialogResult = DialogResult.OK;
             }, () => TestSetup.Call(form, "EditItemTwo"));
             Assert.Equal("units", TestSetup.Get<string>(form, "itemTwoKey"));
@@ -103,7 +105,9 @@ public class WizardTests
 
             ItemLoader loader = new ItemLoader(setup.Context, "units", FormatCode.ItemTwo, calverio.ImportDataTypeEnum.VystaveneFaktury);
             Assert.True(loader.akp());
+            Assert.Equal(2, loader.akj().Rows.Count);
             Assert.Equal("pcs", loader.akj().Select("Source = 'ks'")[0]["Target"]);
+            Assert.Equal("metre", loader.akj().Select("Source = 'm'")[0]["Target"]);
             ItemLoader otherItem = new ItemLoader(setup.Context, "units", FormatCode.ItemOne, calverio.ImportDataTypeEnum.VystaveneFaktury);
             Assert.False(otherItem.akp());
             Assert.Equal(0, otherItem.akj().Rows.Count);
