@@ -110,12 +110,12 @@ internal sealed class BatchRunner
             startInfo = new ProcessStartInfo();
             startInfo.FileName = Context.GetSettings().GetConverterFolder() + "\\m2h.exe";
             startInfo.Arguments = string.Format(
-                "/fn={0} " +
-                "/id={1} " +
-                "/pp={2} " +
-                "/m2h={3} " +
-                "/p={4} " +
-                "/a={5} "
+                "/fn=\"{0}\" " +
+                "/id=\"{1}\" " +
+                "/pp=\"{2}\" " +
+                "/m2h=\"{3}\" " +
+                "/p=\"{4}\" " +
+                "/a=\"{5}\" "
                 , ExtraArgument
                 , ImportFile
                 , Context.GetSettings().GetServiceAddress()
@@ -125,9 +125,11 @@ internal sealed class BatchRunner
                 );
             try
             {
-                aProcess = Process.Start(startInfo);
-                aProcess.WaitForInputIdle();
-                aProcess.WaitForExit();
+                using (aProcess = Process.Start(startInfo))
+                {
+                    aProcess.WaitForInputIdle();
+                    aProcess.WaitForExit();
+                }
             }
             catch (Exception ex)
             {

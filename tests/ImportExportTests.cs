@@ -46,7 +46,7 @@ public class ImportExportTests
     {
         using (TestSetup setup = new TestSetup())
         {
-            List<string> files = new List<string> { setup.WriteFile("a.xml", "<a/>"), setup.WriteFile("b.xml", "<b/>") };
+            List<string> files = new List<string> { setup.WriteFile("a.xml", "<a/>"), setup.WriteFile("b c.xml", "<b/>") };
             BatchRunner runner = new BatchRunner(setup.Context, files, new Form(), "conversion.def");
             string folder = Environment.CurrentDirectory;
             Environment.CurrentDirectory = setup.Folder;
