@@ -304,8 +304,8 @@ internal sealed class MainForm : Form
 		fileBoxInput.FileName = settings.Read(GetContext().GetSettings().GetSection(), StringTable.Get(1835189478), string.Empty);
 		// The rates come from the context, not from the INI file, and SaveSettings does not write
 		// them.
-		numericRateOne.Value = GetContext().GetRate(RateKind.Second);
-		numericRateTwo.Value = GetContext().GetRate(RateKind.First);
+		numericRateOne.Value = GetContext().GetRate(RateKind.First);
+		numericRateTwo.Value = GetContext().GetRate(RateKind.Second);
 		numericRateThree.Value = GetContext().GetRate(RateKind.Third);
 		// The six item keys live in one shared section and apply to every data type. Only their
 		// enabled flags below are kept per type.

@@ -42,7 +42,8 @@ public class WizardTests
             input.FileName = setup.WriteFile("invoices.xml", "<invoices/>");
             TestSetup.Call(form, "GoNext");
             Assert.Same(TestSetup.Get<TabPage>(form, "tabIO"), tabs.CurrentPage);
-            Assert.Equal(12m, TestSetup.Get<NumericInput>(form, "numericRateOne").Value);
+            Assert.Equal(21m, TestSetup.Get<NumericInput>(form, "numericRateOne").Value);
+            Assert.Equal(12m, TestSetup.Get<NumericInput>(form, "numericRateTwo").Value);
 
             TestSetup.Call(form, "GoBack");
             Assert.Same(TestSetup.Get<TabPage>(form, "tabSource"), tabs.CurrentPage);
