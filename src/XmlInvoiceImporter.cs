@@ -454,7 +454,7 @@ internal sealed class XmlInvoiceImporter
             return;
         }
 
-        if (writer.aoi().Select(string.Format(StringTable.hc(1835187616), value)).Length < 1)
+        if (writer.aoi().Select(string.Format(StringTable.hc(1835187616), value.Replace("'", "''"))).Length < 1)
         {
             row.BeginEdit();
             row[column] = string.Empty;
@@ -535,7 +535,7 @@ internal sealed class XmlInvoiceImporter
         }
         else
         {
-            found = loader.akj().Select(string.Format(StringTable.hc(1835186459), row[column].ToString()));
+            found = loader.akj().Select(string.Format(StringTable.hc(1835186459), row[column].ToString().Replace("'", "''")));
             if (found.Length > 0)
             {
                 row[column] = found[0][StringTable.hc(1835186487)];
@@ -700,7 +700,7 @@ internal sealed class XmlInvoiceImporter
                 ConfigSettings settings = GetImportContext().GetSettings();
                 string query = StringTable.hc(1835186148);
                 string[] conditions = new string[1];
-                conditions[0] = string.Format(StringTable.hc(1835186165), GetPartnerColumn(), partnerId);
+                conditions[0] = string.Format(StringTable.hc(1835186165), GetPartnerColumn(), partnerId.Replace("'", "''"));
                 result = QueryService.aci((QueryConnection)settings, query, QueryService.cw.acj(conditions), (SortSpec)null, (PagingSpec)null, 0, -1);
                 if (result != null)
                 {
@@ -1201,7 +1201,7 @@ internal sealed class XmlInvoiceImporter
             query = StringTable.hc(1835196320);
             string[] conditions = new string[3];
             conditions[0] = string.Format(StringTable.hc(1835196337), GetImportContext().GetSettings().GetDatabaseName());
-            conditions[1] = string.Format(StringTable.hc(1835196352), documentNumber);
+            conditions[1] = string.Format(StringTable.hc(1835196352), documentNumber.Replace("'", "''"));
             conditions[2] = StringTable.hc(1835196379);
             filter = QueryService.cw.acj(conditions);
         }
