@@ -276,11 +276,13 @@ internal sealed class ResultsForm : Form
 
         try
         {
-            Process reportProcess = Process.Start(ProcessStartInfo);
-            // WaitForInputIdle throws for a process without a message loop. The catch reports it
-            // and WaitForExit is then skipped.
-            reportProcess.WaitForInputIdle();
-            reportProcess.WaitForExit();
+            using (Process reportProcess = Process.Start(ProcessStartInfo))
+            {
+                // WaitForInputIdle throws for a process without a message loop. The catch reports it
+                // and WaitForExit is then skipped.
+                reportProcess.WaitForInputIdle();
+                reportProcess.WaitForExit();
+            }
         }
         catch (Exception E)
         {
