@@ -24,7 +24,7 @@ internal sealed class AppServices
     /// <summary>
     /// The empty partner id.
     /// </summary>
-    public string kc()
+    public string GetEmptyPartnerId()
     {
         return Guid.Empty.ToString();
     }
@@ -32,7 +32,7 @@ internal sealed class AppServices
     /// <summary>
     /// A new partner id.
     /// </summary>
-    public string kd()
+    public string NewPartnerId()
     {
         return Guid.NewGuid().ToString();
     }
@@ -40,7 +40,7 @@ internal sealed class AppServices
     /// <summary>
     /// Whether the text is no partner id: empty, or the empty id.
     /// </summary>
-    public bool alw(string text)
+    public bool IsEmptyPartnerId(string text)
     {
         Guid id;
         return string.IsNullOrEmpty(text) || (Guid.TryParse(text, out id) && id == Guid.Empty);

@@ -48,7 +48,7 @@ internal class ExportContext
 
     /// <summary>
     /// Starts the lists afresh and deletes the temporary files that a run which ended while the
-    /// report tool was open left listed (see arv).
+    /// report tool was open left listed (see SaveTemporaryFileList).
     /// </summary>
     public void Initialize()
     {
@@ -237,10 +237,10 @@ internal class ExportContext
     }
 
     /// <summary>
-    /// Picks the temporary folder named name for the next files (see afp); with clear, the files
-    /// left in it are deleted.
+    /// Picks the temporary folder named name for the next files (see GetTemporaryFolder); with
+    /// clear, the files left in it are deleted.
     /// </summary>
-    public void afo(string name, bool clear)
+    public void SelectTemporaryFolder(string name, bool clear)
     {
         reportFolder = Path.Combine(temporaryFolder, name);
         Directory.CreateDirectory(reportFolder);
@@ -254,10 +254,10 @@ internal class ExportContext
     }
 
     /// <summary>
-    /// The folder temporary files are written into, ending in a separator: the one afo picked
-    /// last, else the program's temporary folder.
+    /// The folder temporary files are written into, ending in a separator: the one
+    /// SelectTemporaryFolder picked last, else the program's temporary folder.
     /// </summary>
-    public string afp()
+    public string GetTemporaryFolder()
     {
         string folder = reportFolder ?? temporaryFolder;
         Directory.CreateDirectory(folder);
@@ -267,7 +267,7 @@ internal class ExportContext
     /// <summary>
     /// The folder of the external report tools.
     /// </summary>
-    public string afo()
+    public string GetReportToolFolder()
     {
         return ResolveConfigPath("ReportToolFolder");
     }
@@ -276,7 +276,7 @@ internal class ExportContext
     /// Writes the list of temporary files to disk before an external tool runs, so that Initialize
     /// deletes them next time if this run ends before it can.
     /// </summary>
-    public void arv()
+    public void SaveTemporaryFileList()
     {
         Directory.CreateDirectory(temporaryFolder);
         File.WriteAllLines(Path.Combine(temporaryFolder, PendingListName), temporaryFiles);

@@ -4,8 +4,8 @@ using System.IO;
 
 /// <summary>
 /// One list of the host's data, which the host data (folder and file name) holds under the name
-/// of its FileFormat. A list's first column is its code. aoo loads the list, aoi is the loaded
-/// table and aam the error of the last step that failed.
+/// of its FileFormat. A list's first column is its code. Load loads the list, GetList is the
+/// loaded table and GetError the error of the last step that failed.
 /// </summary>
 internal sealed class ExportWriter
 {
@@ -29,7 +29,7 @@ internal sealed class ExportWriter
         this.dataFileName = dataFileName;
     }
 
-    public bool aoo()
+    public bool Load()
     {
         try
         {
@@ -48,12 +48,12 @@ internal sealed class ExportWriter
         return true;
     }
 
-    public DataTable aoi()
+    public DataTable GetList()
     {
         return list;
     }
 
-    public string aam()
+    public string GetError()
     {
         return error;
     }
@@ -85,9 +85,9 @@ internal sealed class ExportWriter
     /// </summary>
     public bool SelectFile()
     {
-        if (!aoo())
+        if (!Load())
         {
-            context.ShowError(aam());
+            context.ShowError(GetError());
             return false;
         }
         using (GridDialog dialog = new GridDialog(title, false, false))
@@ -108,9 +108,9 @@ internal sealed class ExportWriter
     /// </summary>
     public bool Export()
     {
-        if (!aoo())
+        if (!Load())
         {
-            context.ShowError(aam());
+            context.ShowError(GetError());
             return false;
         }
         string path = Path.Combine(context.GetWorkFolder(), fileName + ".xml");
@@ -122,7 +122,7 @@ internal sealed class ExportWriter
         catch (Exception ex)
         {
             error = string.Format("The file '{0}' could not be written.{1}{1}{2}", path, Environment.NewLine, ex.Message);
-            context.ShowError(aam());
+            context.ShowError(GetError());
             return false;
         }
         fileName = path;

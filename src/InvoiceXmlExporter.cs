@@ -172,13 +172,13 @@ internal sealed class InvoiceXmlExporter
         return true;
     }
     /// <summary>
-    /// Writes the open document to a new file in the folder from afp, then records the path in this
-    /// exporter's list and in the list returned by arr.
+    /// Writes the open document to a new file in the folder from GetTemporaryFolder, then records
+    /// the path in this exporter's list and in the list returned by GetTemporaryFiles.
     /// </summary>
     private bool SaveDocument()
     {
         bool saved = false;
-        string folder = this.GetContext().afp();
+        string folder = this.GetContext().GetTemporaryFolder();
         Guid fileId = Guid.NewGuid();
         // No separator is inserted, so the folder string must already end with one. The file name
         // is the bare GUID with no extension, so each save gets a new name.
@@ -440,9 +440,9 @@ internal sealed class InvoiceXmlExporter
 
         group = owner.CreateElement(StringTable.hc(1835142993));
         node.AppendChild(group);
-        // The element is written only when alw returns false for the column text; the second
-        // partner group repeats this check.
-        if (!AppServices.Instance.alw(row[StringTable.hc(1835185163)].ToString()))
+        // The element is written only when IsEmptyPartnerId returns false for the column text; the
+        // second partner group repeats this check.
+        if (!AppServices.Instance.IsEmptyPartnerId(row[StringTable.hc(1835185163)].ToString()))
         {
             element = owner.CreateElement(StringTable.hc(1835185176));
             element.InnerText = row[StringTable.hc(1835185163)].ToString();
@@ -504,7 +504,7 @@ internal sealed class InvoiceXmlExporter
 
         group = owner.CreateElement(StringTable.hc(1835143137));
         node.AppendChild(group);
-        if (!AppServices.Instance.alw(row[StringTable.hc(1835185163)].ToString()))
+        if (!AppServices.Instance.IsEmptyPartnerId(row[StringTable.hc(1835185163)].ToString()))
         {
             element = owner.CreateElement(StringTable.hc(1835185176));
             element.InnerText = row[StringTable.hc(1835185163)].ToString();

@@ -60,13 +60,13 @@ internal sealed class ItemLoader
     /// <summary>
     /// Loads the table named by the key; false, with an empty table, when there is none.
     /// </summary>
-    public bool akp()
+    public bool Load()
     {
         table = LoadTable(key);
         return key.Length > 0 && File.Exists(GetPath(key));
     }
 
-    public DataTable akj()
+    public DataTable GetTable()
     {
         return table;
     }

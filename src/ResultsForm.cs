@@ -174,7 +174,7 @@ internal sealed class ResultsForm : Form
         string xmlDataSourceFileName, xmlInputDataSourceFileName;
         ProcessStartInfo ProcessStartInfo;
         bool OutputFileNameIsPresent = !string.IsNullOrEmpty(OutputFile);
-        this.GetSession().GetModel().afo(OutputFileNameIsPresent ? "Integrated_Reports_PrintMail_TempFolder" : "Integrated_Reports_PrintMailView_TempFolder", false);
+        this.GetSession().GetModel().SelectTemporaryFolder(OutputFileNameIsPresent ? "Integrated_Reports_PrintMail_TempFolder" : "Integrated_Reports_PrintMailView_TempFolder", false);
         string PrinterUNCName = string.Empty;
         PrinterSettings printerSettings = new PrinterSettings();
         // If reading the default printer fails, PrinterUNCName stays empty.
@@ -201,7 +201,7 @@ internal sealed class ResultsForm : Form
         // "rptfile" when a PDF path is given, "printerurl" for printing. Parameter2 to Parameter4
         // are passed through unchanged.
         DataSourceInfoTableRow["DataSourceType"] = OutputFileNameIsPresent ? "rptfile" : "printerurl";
-        DataSourceInfoTableRow["Parameter0"] = this.GetSession().GetModel().afo() + "\\RW.exe";
+        DataSourceInfoTableRow["Parameter0"] = this.GetSession().GetModel().GetReportToolFolder() + "\\RW.exe";
         DataSourceInfoTableRow["Parameter1"] = PrinterUNCName;
         DataSourceInfoTableRow["Parameter2"] = 1;
         DataSourceInfoTableRow["Parameter3"] = 9999;
@@ -236,8 +236,8 @@ internal sealed class ResultsForm : Form
         }
 
         // A GUID makes each run's file names unique. No extension is added.
-        xmlDataSourceFileName = this.GetSession().GetModel().afp() + System.Guid.NewGuid().ToString();
-        xmlInputDataSourceFileName = this.GetSession().GetModel().afp() + System.Guid.NewGuid().ToString();
+        xmlDataSourceFileName = this.GetSession().GetModel().GetTemporaryFolder() + System.Guid.NewGuid().ToString();
+        xmlInputDataSourceFileName = this.GetSession().GetModel().GetTemporaryFolder() + System.Guid.NewGuid().ToString();
 
         try
         {
@@ -264,14 +264,14 @@ internal sealed class ResultsForm : Form
         this.GetSession().GetModel().GetTemporaryFiles().Add(xmlDataSourceFileName);
         this.GetSession().GetModel().GetTemporaryFiles().Add(xmlInputDataSourceFileName);
 
-        this.GetSession().GetModel().arv();
+        this.GetSession().GetModel().SaveTemporaryFileList();
         // Pending UI messages are handled before the form is disabled, because the UI thread then
         // blocks until the report tool exits.
         System.Windows.Forms.Application.DoEvents();
         this.Enabled = false;
 
         ProcessStartInfo = new ProcessStartInfo();
-        ProcessStartInfo.FileName = this.GetSession().GetModel().afo() + "\\Print_iReport.exe";
+        ProcessStartInfo.FileName = this.GetSession().GetModel().GetReportToolFolder() + "\\Print_iReport.exe";
         ProcessStartInfo.Arguments = string.Format("\"{0}\" \"{1}\"", xmlDataSourceFileName, xmlInputDataSourceFileName);
 
         try

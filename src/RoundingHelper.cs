@@ -5,7 +5,7 @@ internal static class RoundingHelper
     /// <summary>
     /// Rounds up to the given number of decimals: 10.01 to 0 decimals is 11, -10.01 is -10.
     /// </summary>
-    public static decimal ahe(decimal value, int decimals)
+    public static decimal RoundUp(decimal value, int decimals)
     {
         decimal scale = Scale(decimals);
         return Math.Ceiling(value * scale) / scale;
@@ -14,7 +14,7 @@ internal static class RoundingHelper
     /// <summary>
     /// Rounds down to the given number of decimals: 10.99 to 0 decimals is 10, -10.99 is -11.
     /// </summary>
-    public static decimal ahf(decimal value, int decimals)
+    public static decimal RoundDown(decimal value, int decimals)
     {
         decimal scale = Scale(decimals);
         return Math.Floor(value * scale) / scale;

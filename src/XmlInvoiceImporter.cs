@@ -340,13 +340,13 @@ internal sealed class XmlInvoiceImporter
         bool result = false;
         ExportWriter documentCodes = new ExportWriter(GetImportContext(), FileFormat.item6, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
 
-        if (!documentCodes.aoo())
+        if (!documentCodes.Load())
         {
-            SetLastError(string.Format(StringTable.hc(1835187511), documentCodes.aam()));
+            SetLastError(string.Format(StringTable.hc(1835187511), documentCodes.GetError()));
             return result;
         }
 
-        if (documentCodes.aoi().Select(string.Format(StringTable.hc(1835187616), GetDocumentCode())).Length < 1)
+        if (documentCodes.GetList().Select(string.Format(StringTable.hc(1835187616), GetDocumentCode())).Length < 1)
         {
             SetLastError(string.Format(StringTable.hc(1835187642), GetDocumentCode()));
             return result;
@@ -454,7 +454,7 @@ internal sealed class XmlInvoiceImporter
             return;
         }
 
-        if (writer.aoi().Select(string.Format(StringTable.hc(1835187616), value.Replace("'", "''"))).Length < 1)
+        if (writer.GetList().Select(string.Format(StringTable.hc(1835187616), value.Replace("'", "''"))).Length < 1)
         {
             row.BeginEdit();
             row[column] = string.Empty;
@@ -535,7 +535,7 @@ internal sealed class XmlInvoiceImporter
         }
         else
         {
-            found = loader.akj().Select(string.Format(StringTable.hc(1835186459), row[column].ToString().Replace("'", "''")));
+            found = loader.GetTable().Select(string.Format(StringTable.hc(1835186459), row[column].ToString().Replace("'", "''")));
             if (found.Length > 0)
             {
                 row[column] = found[0][StringTable.hc(1835186487)];
@@ -549,78 +549,78 @@ internal sealed class XmlInvoiceImporter
         if (GetItemOneEnabled())
         {
             itemOneLoader = new ItemLoader(GetImportContext(), GetItemOneKey(), FormatCode.ItemOne, GetImportDataType());
-            itemOneLoader.akp();
+            itemOneLoader.Load();
         }
 
         itemOneWriter = new ExportWriter(GetImportContext(), FileFormat.item3, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
-        if (!itemOneWriter.aoo())
+        if (!itemOneWriter.Load())
         {
-            SetLastError(itemOneWriter.aam());
+            SetLastError(itemOneWriter.GetError());
             return result;
         }
 
         if (GetItemTwoEnabled())
         {
             itemTwoLoader = new ItemLoader(GetImportContext(), GetItemTwoKey(), FormatCode.ItemTwo, GetImportDataType());
-            itemTwoLoader.akp();
+            itemTwoLoader.Load();
         }
 
         itemTwoWriter = new ExportWriter(GetImportContext(), FileFormat.item4, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
-        if (!itemTwoWriter.aoo())
+        if (!itemTwoWriter.Load())
         {
-            SetLastError(itemTwoWriter.aam());
+            SetLastError(itemTwoWriter.GetError());
             return result;
         }
 
         if (GetItemThreeEnabled())
         {
             itemThreeLoader = new ItemLoader(GetImportContext(), GetItemThreeKey(), FormatCode.ItemThree, GetImportDataType());
-            itemThreeLoader.akp();
+            itemThreeLoader.Load();
         }
 
         itemThreeWriter = new ExportWriter(GetImportContext(), FileFormat.item5, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
-        if (!itemThreeWriter.aoo())
+        if (!itemThreeWriter.Load())
         {
-            SetLastError(itemThreeWriter.aam());
+            SetLastError(itemThreeWriter.GetError());
             return result;
         }
 
         if (GetItemFourEnabled())
         {
             itemFourLoader = new ItemLoader(GetImportContext(), GetItemFourKey(), FormatCode.ItemFour, GetImportDataType());
-            itemFourLoader.akp();
+            itemFourLoader.Load();
         }
 
         itemFourWriter = new ExportWriter(GetImportContext(), FileFormat.item0, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
-        if (!itemFourWriter.aoo())
+        if (!itemFourWriter.Load())
         {
-            SetLastError(itemFourWriter.aam());
+            SetLastError(itemFourWriter.GetError());
             return result;
         }
 
         if (GetItemFiveEnabled())
         {
             itemFiveLoader = new ItemLoader(GetImportContext(), GetItemFiveKey(), FormatCode.ItemFive, GetImportDataType());
-            itemFiveLoader.akp();
+            itemFiveLoader.Load();
         }
 
         itemFiveWriter = new ExportWriter(GetImportContext(), FileFormat.item1, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
-        if (!itemFiveWriter.aoo())
+        if (!itemFiveWriter.Load())
         {
-            SetLastError(itemFiveWriter.aam());
+            SetLastError(itemFiveWriter.GetError());
             return result;
         }
 
         if (GetItemSixEnabled())
         {
             itemSixLoader = new ItemLoader(GetImportContext(), GetItemSixKey(), FormatCode.ItemSix, GetImportDataType());
-            itemSixLoader.akp();
+            itemSixLoader.Load();
         }
 
         itemSixWriter = new ExportWriter(GetImportContext(), FileFormat.item2, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
-        if (!itemSixWriter.aoo())
+        if (!itemSixWriter.Load())
         {
-            SetLastError(itemSixWriter.aam());
+            SetLastError(itemSixWriter.GetError());
             return result;
         }
 
@@ -723,7 +723,7 @@ internal sealed class XmlInvoiceImporter
                     }
                     else
                     {
-                        row[StringTable.hc(1835185163)] = AppServices.Instance.kd();
+                        row[StringTable.hc(1835185163)] = AppServices.Instance.NewPartnerId();
                         partnerIds.Add(key, row[StringTable.hc(1835185163)].ToString());
                     }
                 }
@@ -869,7 +869,7 @@ internal sealed class XmlInvoiceImporter
         row[StringTable.hc(1835186956)] = GetNodeText(node, string.Format(StringTable.hc(1835183243), headerPath, prefix));
         row[StringTable.hc(1835187017)] = GetNodeText(node, string.Format(StringTable.hc(1835183270), headerPath, prefix));
         row[StringTable.hc(1835187059)] = GetNodeText(node, string.Format(StringTable.hc(1835183303), headerPath, prefix));
-        row[StringTable.hc(1835185163)] = AppServices.Instance.kc();
+        row[StringTable.hc(1835185163)] = AppServices.Instance.GetEmptyPartnerId();
         row[StringTable.hc(1835185737)] = GetNodeText(node, string.Format(StringTable.hc(1835183328), headerPath, prefix));
         row[StringTable.hc(1835172877)] = GetNodeText(node, string.Format(StringTable.hc(1835183371), headerPath, prefix));
         row[StringTable.hc(1835183421)] = GetNodeText(node, string.Format(StringTable.hc(1835183436), headerPath, prefix));
@@ -1076,19 +1076,19 @@ internal sealed class XmlInvoiceImporter
         }
         else if (roundingMode == StringTable.hc(1835196071))
         {
-            total = RoundingHelper.ahe(amount, 0);
+            total = RoundingHelper.RoundUp(amount, 0);
         }
         else if (roundingMode == StringTable.hc(1835196082))
         {
-            total = RoundingHelper.ahe(amount, 1);
+            total = RoundingHelper.RoundUp(amount, 1);
         }
         else if (roundingMode == StringTable.hc(1835196099))
         {
-            total = RoundingHelper.ahf(amount, 0);
+            total = RoundingHelper.RoundDown(amount, 0);
         }
         else if (roundingMode == StringTable.hc(1835196108))
         {
-            total = RoundingHelper.ahf(amount, 1);
+            total = RoundingHelper.RoundDown(amount, 1);
         }
         else
         {

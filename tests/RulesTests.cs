@@ -48,13 +48,13 @@ public class RulesTests
     [Fact]
     public void RoundingGoesUpOrDownToTheGivenDecimals()
     {
-        Assert.Equal(11m, RoundingHelper.ahe(10.01m, 0));
-        Assert.Equal(10.1m, RoundingHelper.ahe(10.01m, 1));
-        Assert.Equal(-10m, RoundingHelper.ahe(-10.99m, 0));
-        Assert.Equal(10m, RoundingHelper.ahf(10.99m, 0));
-        Assert.Equal(10.9m, RoundingHelper.ahf(10.99m, 1));
-        Assert.Equal(-11m, RoundingHelper.ahf(-10.01m, 0));
-        Assert.Equal(5m, RoundingHelper.ahe(5m, 2));
+        Assert.Equal(11m, RoundingHelper.RoundUp(10.01m, 0));
+        Assert.Equal(10.1m, RoundingHelper.RoundUp(10.01m, 1));
+        Assert.Equal(-10m, RoundingHelper.RoundUp(-10.99m, 0));
+        Assert.Equal(10m, RoundingHelper.RoundDown(10.99m, 0));
+        Assert.Equal(10.9m, RoundingHelper.RoundDown(10.99m, 1));
+        Assert.Equal(-11m, RoundingHelper.RoundDown(-10.01m, 0));
+        Assert.Equal(5m, RoundingHelper.RoundUp(5m, 2));
     }
 
     [Fact]
@@ -110,9 +110,9 @@ public class RulesTests
     [Fact]
     public void PartnerIdsTellTheEmptyOneFromANewOne()
     {
-        Assert.True(AppServices.Instance.alw(AppServices.Instance.kc()));
-        Assert.True(AppServices.Instance.alw(string.Empty));
-        Assert.False(AppServices.Instance.alw(AppServices.Instance.kd()));
-        Assert.NotEqual(AppServices.Instance.kd(), AppServices.Instance.kd());
+        Assert.True(AppServices.Instance.IsEmptyPartnerId(AppServices.Instance.GetEmptyPartnerId()));
+        Assert.True(AppServices.Instance.IsEmptyPartnerId(string.Empty));
+        Assert.False(AppServices.Instance.IsEmptyPartnerId(AppServices.Instance.NewPartnerId()));
+        Assert.NotEqual(AppServices.Instance.NewPartnerId(), AppServices.Instance.NewPartnerId());
     }
 }

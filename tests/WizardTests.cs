@@ -105,13 +105,13 @@ public class WizardTests
             Assert.Equal(string.Empty, TestSetup.Get<string>(form, "itemOneKey"));
 
             ItemLoader loader = new ItemLoader(setup.Context, "units", FormatCode.ItemTwo, calverio.ImportDataTypeEnum.VystaveneFaktury);
-            Assert.True(loader.akp());
-            Assert.Equal(2, loader.akj().Rows.Count);
-            Assert.Equal("pcs", loader.akj().Select("Source = 'ks'")[0]["Target"]);
-            Assert.Equal("metre", loader.akj().Select("Source = 'm'")[0]["Target"]);
+            Assert.True(loader.Load());
+            Assert.Equal(2, loader.GetTable().Rows.Count);
+            Assert.Equal("pcs", loader.GetTable().Select("Source = 'ks'")[0]["Target"]);
+            Assert.Equal("metre", loader.GetTable().Select("Source = 'm'")[0]["Target"]);
             ItemLoader otherItem = new ItemLoader(setup.Context, "units", FormatCode.ItemOne, calverio.ImportDataTypeEnum.VystaveneFaktury);
-            Assert.False(otherItem.akp());
-            Assert.Equal(0, otherItem.akj().Rows.Count);
+            Assert.False(otherItem.Load());
+            Assert.Equal(0, otherItem.GetTable().Rows.Count);
         }
     }
 
