@@ -317,25 +317,25 @@ internal sealed class MainForm : Form
 		itemSixKey = settings.Read(StringTable.Get(1835189511), StringTable.Get(1835189661), string.Empty);
 		// One slot per ImportDataTypeEnum name. For example, with 3 names the arrays have length 3
 		// and keys formatted with 0, 1 and 2 are read.
-		int num = System.Enum.GetNames(typeof(ImportDataTypeEnum)).Length;
-		lookupKinds = new int[num];
-		documentCodes = new string[num];
-		itemOneEnabled = new bool[num];
-		itemTwoEnabled = new bool[num];
-		itemThreeEnabled = new bool[num];
-		itemFourEnabled = new bool[num];
-		itemFiveEnabled = new bool[num];
-		itemSixEnabled = new bool[num];
-		for (int num2 = 0; num2 < num; num2++)
+		int count = System.Enum.GetNames(typeof(ImportDataTypeEnum)).Length;
+		lookupKinds = new int[count];
+		documentCodes = new string[count];
+		itemOneEnabled = new bool[count];
+		itemTwoEnabled = new bool[count];
+		itemThreeEnabled = new bool[count];
+		itemFourEnabled = new bool[count];
+		itemFiveEnabled = new bool[count];
+		itemSixEnabled = new bool[count];
+		for (int index = 0; index < count; index++)
 		{
-			lookupKinds[num2] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189691), num2), 0);
-			documentCodes[num2] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189719), num2), string.Empty);
-			itemOneEnabled[num2] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189741), num2), false);
-			itemTwoEnabled[num2] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188744), num2), false);
-			itemThreeEnabled[num2] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188768), num2), false);
-			itemFourEnabled[num2] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188793), num2), false);
-			itemFiveEnabled[num2] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188819), num2), false);
-			itemSixEnabled[num2] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188839), num2), false);
+			lookupKinds[index] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189691), index), 0);
+			documentCodes[index] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189719), index), string.Empty);
+			itemOneEnabled[index] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189741), index), false);
+			itemTwoEnabled[index] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188744), index), false);
+			itemThreeEnabled[index] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188768), index), false);
+			itemFourEnabled[index] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188793), index), false);
+			itemFiveEnabled[index] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188819), index), false);
+			itemSixEnabled[index] = settings.Read(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188839), index), false);
 		}
 		UpdateItemButtons(); settings.Close();
 		settings = null; isLoading = false;
@@ -357,17 +357,17 @@ internal sealed class MainForm : Form
 		settings.Write(StringTable.Get(1835189511), StringTable.Get(1835189661), itemSixKey, false);
 		// The per-type arrays must already exist. LoadSettings creates them during Startup, and a
 		// failed Startup exits the process before the form can close.
-		int num = System.Enum.GetNames(typeof(ImportDataTypeEnum)).Length;
-		for (int num2 = 0; num2 < num; num2++)
+		int count = System.Enum.GetNames(typeof(ImportDataTypeEnum)).Length;
+		for (int index = 0; index < count; index++)
 		{
-			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189691), num2), lookupKinds[num2], false);
-			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189719), num2), documentCodes[num2], false);
-			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189741), num2), itemOneEnabled[num2], false);
-			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188744), num2), itemTwoEnabled[num2], false);
-			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188768), num2), itemThreeEnabled[num2], false);
-			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188793), num2), itemFourEnabled[num2], false);
-			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188819), num2), itemFiveEnabled[num2], false);
-			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188839), num2), itemSixEnabled[num2], false);
+			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189691), index), lookupKinds[index], false);
+			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189719), index), documentCodes[index], false);
+			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835189741), index), itemOneEnabled[index], false);
+			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188744), index), itemTwoEnabled[index], false);
+			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188768), index), itemThreeEnabled[index], false);
+			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188793), index), itemFourEnabled[index], false);
+			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188819), index), itemFiveEnabled[index], false);
+			settings.Write(GetContext().GetSettings().GetSection(), string.Format(StringTable.Get(1835188839), index), itemSixEnabled[index], false);
 		}
 		// Every value written above is stored by this single Save; returning before it would drop
 		// them all.
@@ -850,9 +850,9 @@ internal sealed class MainForm : Form
 		buttonShowUnmatched.Visible = false;
 		labelUnmatchedCaption.Visible = false;
 		labelUnmatchedCount.Visible = false;
-		// Counts the rows matched by the filter formatted with 3. Any such row turns the header
-		// red and shows the count and the button that lists them.
-		int count = importer.GetHeaderTable().Select(string.Format(StringTable.Get(1835173005), 3)).Length;
+		// Counts the rows the export did not import. Any such row turns the header red and shows
+		// the count and the button that lists them.
+		int count = importer.GetHeaderTable().Select(string.Format(StringTable.Get(1835173005), (int)RowStatus.neimportovano)).Length;
 		if (count > 0)
 		{
 			labelExportHeader.Text = StringTable.Get(1835203272);
@@ -874,12 +874,12 @@ internal sealed class MainForm : Form
 
 	private void ShowImportResult()
 	{
-		// The first matching check wins. Any row from the filter with 2 makes the header red even
-		// when rows from the filter with 1 also exist. Example: with 10 rows, 1 matching 2 and 3
-		// matching 1, the header is red and the error count shows 1.
+		// The first matching check wins. Any row with an error makes the header red even when rows
+		// with a warning also exist. Example: with 10 rows, 1 with an error and 3 with a warning,
+		// the header is red and the error count shows 1.
 		int total = importer.GetHeaderTable().Select().Length;
-		int errors = importer.GetHeaderTable().Select(string.Format(StringTable.Get(1835173005), 2)).Length;
-		int warnings = importer.GetHeaderTable().Select(string.Format(StringTable.Get(1835173005), 1)).Length;
+		int errors = importer.GetHeaderTable().Select(string.Format(StringTable.Get(1835173005), (int)RowStatus.chyba)).Length;
+		int warnings = importer.GetHeaderTable().Select(string.Format(StringTable.Get(1835173005), (int)RowStatus.varovani)).Length;
 		if (errors > 0)
 		{
 			labelResultHeader.Text = StringTable.Get(1835203488);
