@@ -1,36 +1,36 @@
 internal sealed class DialogLauncher
 {
-    private ExportContext model;
+    private ExportContext context;
 
-    private XmlInvoiceImporter options;
+    private XmlInvoiceImporter importer;
 
     private bool readOnly;
 
     public DialogLauncher(ExportContext exportContext, XmlInvoiceImporter importer, bool isReadOnly)
     {
-        SetModel(exportContext);
-        SetOptions(importer);
+        SetContext(exportContext);
+        SetImporter(importer);
         SetReadOnly(isReadOnly);
     }
 
-    public ExportContext GetModel()
+    public ExportContext GetContext()
     {
-        return this.model;
+        return this.context;
     }
 
-    public void SetModel(ExportContext value)
+    public void SetContext(ExportContext value)
     {
-        this.model = value;
+        this.context = value;
     }
 
-    public XmlInvoiceImporter GetOptions()
+    public XmlInvoiceImporter GetImporter()
     {
-        return this.options;
+        return this.importer;
     }
 
-    public void SetOptions(XmlInvoiceImporter value)
+    public void SetImporter(XmlInvoiceImporter value)
     {
-        this.options = value;
+        this.importer = value;
     }
 
     public bool GetReadOnly()

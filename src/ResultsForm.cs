@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 /// <summary>
-/// Dialog that lists the e-mail rows from GetOptions().GetHeaderTable(), shows the body of the current row and
+/// Dialog that lists the e-mail rows from GetImporter().GetHeaderTable(), shows the body of the current row and
 /// can hand the list to an external report tool. The session must be set before the form loads.
 /// </summary>
 internal sealed class ResultsForm : Form
@@ -81,15 +81,15 @@ internal sealed class ResultsForm : Form
         this.resultsGrid.AllowSelectRows = true;
         this.resultsGrid.dgwMain.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dgwMain_CellFormatting);
         this.bindingSource = new BindingSource();
-        this.bindingSource.DataSource = (object)this.GetSession().GetOptions().GetHeaderTable();
-        this.resultsGrid.dgwMain.DataSource = (object)this.bindingSource;
+        this.bindingSource.DataSource = this.GetSession().GetImporter().GetHeaderTable();
+        this.resultsGrid.dgwMain.DataSource = this.bindingSource;
         // The text box follows the binding source's current row.
-        this.emailTextBox.DataBindings.Add("Text", (object)this.bindingSource, "Text2");
+        this.emailTextBox.DataBindings.Add("Text", this.bindingSource, "Text2");
         if (!this.GetSession().GetReadOnly())
         {
-            // Outside read-only mode, rows with EmailType 3 are hidden. In read-only mode all rows
+            // Outside read-only mode, rows not imported are hidden. In read-only mode all rows
             // are shown.
-            this.bindingSource.Filter = string.Format("EmailType <> {0}", (object)3);
+            this.bindingSource.Filter = string.Format("EmailType <> {0}", (int)RowStatus.neimportovano);
         }
     }
 
@@ -107,16 +107,14 @@ internal sealed class ResultsForm : Form
 
     private void dgwMain_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
-        DataRowView rowView = null;
         if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
         {
-            DataRowView r = this.resultsGrid.MainGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
-            rowView = r;
+            DataRowView rowView = this.resultsGrid.MainGrid.Rows[e.RowIndex].DataBoundItem as DataRowView;
             if (rowView != null)
             {
                 Color foreColor = System.Drawing.Color.Black;
-                // Rows with EmailType 2 or 3 are drawn red, every other row black.
-                if ((int)rowView["EmailType"] == 2 || (int)rowView["EmailType"] == 3)
+                // Rows with an error or not imported are drawn red, every other row black.
+                if ((int)rowView["EmailType"] == (int)RowStatus.chyba || (int)rowView["EmailType"] == (int)RowStatus.neimportovano)
                 {
                     foreColor = System.Drawing.Color.Red;
                 }
@@ -170,18 +168,16 @@ internal sealed class ResultsForm : Form
     {
         DataTable DataSourceInfoTable;
         DataRow DataSourceInfoTableRow;
-        bool Result = false;
         string xmlDataSourceFileName, xmlInputDataSourceFileName;
         ProcessStartInfo ProcessStartInfo;
         bool OutputFileNameIsPresent = !string.IsNullOrEmpty(OutputFile);
-        this.GetSession().GetModel().SelectTemporaryFolder(OutputFileNameIsPresent ? "Integrated_Reports_PrintMail_TempFolder" : "Integrated_Reports_PrintMailView_TempFolder", false);
+        this.GetSession().GetContext().SelectTemporaryFolder(OutputFileNameIsPresent ? "Integrated_Reports_PrintMail_TempFolder" : "Integrated_Reports_PrintMailView_TempFolder", false);
         string PrinterUNCName = string.Empty;
         PrinterSettings printerSettings = new PrinterSettings();
         // If reading the default printer fails, PrinterUNCName stays empty.
         try
         {
-            var defaultPrinter = printerSettings.PrinterName;
-            PrinterUNCName = defaultPrinter;
+            PrinterUNCName = printerSettings.PrinterName;
         }
         catch
         {
@@ -201,7 +197,7 @@ internal sealed class ResultsForm : Form
         // "rptfile" when a PDF path is given, "printerurl" for printing. Parameter2 to Parameter4
         // are passed through unchanged.
         DataSourceInfoTableRow["DataSourceType"] = OutputFileNameIsPresent ? "rptfile" : "printerurl";
-        DataSourceInfoTableRow["Parameter0"] = this.GetSession().GetModel().GetReportToolFolder() + "\\RW.exe";
+        DataSourceInfoTableRow["Parameter0"] = this.GetSession().GetContext().GetReportToolFolder() + "\\RW.exe";
         DataSourceInfoTableRow["Parameter1"] = PrinterUNCName;
         DataSourceInfoTableRow["Parameter2"] = 1;
         DataSourceInfoTableRow["Parameter3"] = 9999;
@@ -211,8 +207,8 @@ internal sealed class ResultsForm : Form
 
         DataSet DataSourceFile = new DataSet("DataSource");
         // Clone copies only the schema, so the imported rows keep the grid table's columns.
-        DataSourceInfoTable = this.GetSession().GetOptions().GetHeaderTable().Clone();
-        DataSourceFile.Tables.Add(DataSourceInfoTable);
+        DataTable DataSourceTable = this.GetSession().GetImporter().GetHeaderTable().Clone();
+        DataSourceFile.Tables.Add(DataSourceTable);
         DataRow[] selectedRows;
         // Selected rows take priority. Otherwise the same filter and sorted column as the grid are
         // applied, so the report matches the visible list. With no filter set, Select returns
@@ -227,17 +223,17 @@ internal sealed class ResultsForm : Form
             if (!string.IsNullOrEmpty(this.resultsGrid.SortedColumnName))
                 sortExpression = string.Format("{0} {1}", this.resultsGrid.SortedColumnName, (this.resultsGrid.SortStyle == System.Windows.Forms.SortOrder.Descending ? "DESC" : "ASC"));
 
-            selectedRows = this.GetSession().GetOptions().GetHeaderTable().Select(this.bindingSource.Filter, sortExpression);
+            selectedRows = this.GetSession().GetImporter().GetHeaderTable().Select(this.bindingSource.Filter, sortExpression);
         }
 
         foreach (DataRow each in selectedRows)
         {
-            DataSourceInfoTable.ImportRow(each);
+            DataSourceTable.ImportRow(each);
         }
 
         // A GUID makes each run's file names unique. No extension is added.
-        xmlDataSourceFileName = this.GetSession().GetModel().GetTemporaryFolder() + System.Guid.NewGuid().ToString();
-        xmlInputDataSourceFileName = this.GetSession().GetModel().GetTemporaryFolder() + System.Guid.NewGuid().ToString();
+        xmlDataSourceFileName = this.GetSession().GetContext().GetTemporaryFolder() + System.Guid.NewGuid().ToString();
+        xmlInputDataSourceFileName = this.GetSession().GetContext().GetTemporaryFolder() + System.Guid.NewGuid().ToString();
 
         try
         {
@@ -245,10 +241,10 @@ internal sealed class ResultsForm : Form
         }
         catch (Exception E)
         {
-            this.GetSession().GetModel().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", xmlDataSourceFileName, System.Environment.NewLine, E.Message));
+            this.GetSession().GetContext().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", xmlDataSourceFileName, System.Environment.NewLine, E.Message));
             // On a write failure the method returns false before anything is registered in GetTemporaryFiles()
             // or the form is disabled.
-            return Result;
+            return false;
         }
 
         try
@@ -257,21 +253,21 @@ internal sealed class ResultsForm : Form
         }
         catch (Exception E)
         {
-            this.GetSession().GetModel().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", xmlInputDataSourceFileName, System.Environment.NewLine, E.Message));
-            return Result;
+            this.GetSession().GetContext().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", xmlInputDataSourceFileName, System.Environment.NewLine, E.Message));
+            return false;
         }
 
-        this.GetSession().GetModel().GetTemporaryFiles().Add(xmlDataSourceFileName);
-        this.GetSession().GetModel().GetTemporaryFiles().Add(xmlInputDataSourceFileName);
+        this.GetSession().GetContext().GetTemporaryFiles().Add(xmlDataSourceFileName);
+        this.GetSession().GetContext().GetTemporaryFiles().Add(xmlInputDataSourceFileName);
 
-        this.GetSession().GetModel().SaveTemporaryFileList();
+        this.GetSession().GetContext().SaveTemporaryFileList();
         // Pending UI messages are handled before the form is disabled, because the UI thread then
         // blocks until the report tool exits.
         System.Windows.Forms.Application.DoEvents();
         this.Enabled = false;
 
         ProcessStartInfo = new ProcessStartInfo();
-        ProcessStartInfo.FileName = this.GetSession().GetModel().GetReportToolFolder() + "\\Print_iReport.exe";
+        ProcessStartInfo.FileName = this.GetSession().GetContext().GetReportToolFolder() + "\\Print_iReport.exe";
         ProcessStartInfo.Arguments = string.Format("\"{0}\" \"{1}\"", xmlDataSourceFileName, xmlInputDataSourceFileName);
 
         try
@@ -286,16 +282,15 @@ internal sealed class ResultsForm : Form
         }
         catch (Exception E)
         {
-            this.GetSession().GetModel().ShowError(string.Format("Nepodařilo se spustit aplikaci '{0}'.{1}{1}{2}", ProcessStartInfo.FileName, System.Environment.NewLine, E.Message));
+            this.GetSession().GetContext().ShowError(string.Format("Nepodařilo se spustit aplikaci '{0}'.{1}{1}{2}", ProcessStartInfo.FileName, System.Environment.NewLine, E.Message));
         }
 
-        // Runs whether or not the tool started. Result is true whenever both XML files were
+        // Runs whether or not the tool started. The result is true whenever both XML files were
         // written, and the activation timer brings the form back about 2 s later.
         this.Enabled = true;
         this.StartActivateTimer();
-        Result = true;
 
-        return Result;
+        return true;
     }
 
     private void StartActivateTimer()
@@ -353,26 +348,24 @@ internal sealed class ResultsForm : Form
     private void OpenAttachments()
     {
         this.StopActivateTimer();
-        string FilePath = string.Empty;
         // With no attachments listed, the user gets a message and nothing is opened.
-        if (this.GetSession().GetOptions().GetProcessedCodes().Count == 0)
+        if (this.GetSession().GetImporter().GetProcessedCodes().Count == 0)
         {
-            this.GetSession().GetModel().ShowWarning("Není vybrána příloha k emailové zprávě!");
+            this.GetSession().GetContext().ShowWarning("Není vybrána příloha k emailové zprávě!");
             return;
         }
-        foreach (string attachment in this.GetSession().GetOptions().GetProcessedCodes())
+        foreach (string attachment in this.GetSession().GetImporter().GetProcessedCodes())
         {
-            FilePath = attachment;
-            ProcessStartInfo e = new ProcessStartInfo();
-            e.FileName = FilePath;
+            ProcessStartInfo startInfo = new ProcessStartInfo();
+            startInfo.FileName = attachment;
             try
             {
-                Process.Start(e);
+                Process.Start(startInfo);
             }
             catch (Exception ex)
             {
                 // The first failure is reported and the remaining attachments are not opened.
-                this.GetSession().GetModel().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", FilePath, System.Environment.NewLine, ex.Message));
+                this.GetSession().GetContext().ShowError(string.Format("Nepodařilo se vytvořit soubor '{0}'.{1}{1}{2}", attachment, System.Environment.NewLine, ex.Message));
                 return;
             }
         }
