@@ -701,7 +701,7 @@ internal sealed class XmlInvoiceImporter
                 string query = StringTable.hc(1835186148);
                 string[] conditions = new string[1];
                 conditions[0] = string.Format(StringTable.hc(1835186165), GetPartnerColumn(), partnerId.Replace("'", "''"));
-                result = QueryService.aci((QueryConnection)settings, query, QueryService.cw.acj(conditions), (SortSpec)null, (PagingSpec)null, 0, -1);
+                result = QueryService.aci(settings, query, QueryService.cw.acj(conditions), null, null, 0, -1);
                 if (result != null)
                 {
                     if (result.vx == 1)
@@ -1206,7 +1206,7 @@ internal sealed class XmlInvoiceImporter
             filter = QueryService.cw.acj(conditions);
         }
 
-        if (QueryService.aci((QueryConnection)GetImportContext().GetSettings(), query, filter, (SortSpec)null, (PagingSpec)null, 0, -1) != null)
+        if (QueryService.aci(GetImportContext().GetSettings(), query, filter, null, null, 0, -1) != null)
         {
             result = true;
         }
