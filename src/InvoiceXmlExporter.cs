@@ -15,17 +15,17 @@ internal sealed class InvoiceXmlExporter
     private XmlNode rootNode;
     private XmlNode packNode;
     private ExportContext context;
-    private XmlInvoiceImporter settings;
+    private XmlInvoiceImporter importer;
     private string outputPath;
     private List<string> savedFiles;
     private int batchSize;
     #region " kons/destr "
 
 
-    public InvoiceXmlExporter(ExportContext context, XmlInvoiceImporter settings)
+    public InvoiceXmlExporter(ExportContext context, XmlInvoiceImporter importer)
     {
         this.SetContext(context);
-        this.SetSettings(settings);
+        this.SetImporter(importer);
         this.SetSavedFiles(new List<string>());
         this.SetBatchSize(100);
     }
@@ -41,13 +41,13 @@ internal sealed class InvoiceXmlExporter
     {
         this.context = value;
     }
-    public XmlInvoiceImporter GetSettings()
+    public XmlInvoiceImporter GetImporter()
     {
-        return this.settings;
+        return this.importer;
     }
-    public void SetSettings(XmlInvoiceImporter value)
+    public void SetImporter(XmlInvoiceImporter value)
     {
-        this.settings = value;
+        this.importer = value;
     }
     public string GetOutputPath()
     {
@@ -86,7 +86,7 @@ internal sealed class InvoiceXmlExporter
     {
         bool result = false;
         int count;
-        DataRow[] rows = this.GetSettings().GetHeaderTable().Select(string.Format(StringTable.hc(1835187356), 2));
+        DataRow[] rows = this.GetImporter().GetHeaderTable().Select(string.Format(StringTable.hc(1835187356), (int)RowStatus.chyba));
         // Starting one above the batch size makes the first row open a document. With a batch size
         // of 100, rows 1 to 100 fill the first file, and row 101 saves it and opens the next. A
         // batch size of zero or less gives one invoice per file.
@@ -131,12 +131,12 @@ internal sealed class InvoiceXmlExporter
     {
         bool result = false;
         XmlNode item;
-        switch (this.GetSettings().GetImportDataType())
+        switch (this.GetImporter().GetImportDataType())
         {
             case ImportDataTypeEnum.VystaveneFaktury:
                 {
                     item = this.document.CreateElement(StringTable.hc(1835143355));
-                    if (!this.FillInvoice(row, ref item))
+                    if (!this.FillInvoice(row, item))
                     {
                         return result;
                     }
@@ -154,7 +154,7 @@ internal sealed class InvoiceXmlExporter
     private bool CreateDocument()
     {
         string packName = string.Empty;
-        switch (this.GetSettings().GetImportDataType())
+        switch (this.GetImporter().GetImportDataType())
         {
             case ImportDataTypeEnum.VystaveneFaktury:
                 {
@@ -207,7 +207,7 @@ internal sealed class InvoiceXmlExporter
     /// groups and the item lines. Elements appear in the file in call order, so moving a block
     /// moves it in the output.
     /// </summary>
-    private bool FillInvoice(DataRow row, ref XmlNode node)
+    private bool FillInvoice(DataRow row, XmlNode node)
     {
         XmlNode element, group, sub, itemNode, currency, vatNode, itemsNode;
         // New elements must come from the document that owns the invoice node, because AppendChild
@@ -308,12 +308,12 @@ internal sealed class InvoiceXmlExporter
             element.InnerText = row[StringTable.hc(1835187059)].ToString();
             node.AppendChild(element);
         }
-        // The document code comes from the settings rather than the row, so every invoice in a run
+        // The document code comes from the importer rather than the row, so every invoice in a run
         // gets the same value.
-        if (!string.IsNullOrEmpty(this.GetSettings().GetDocumentCode()))
+        if (!string.IsNullOrEmpty(this.GetImporter().GetDocumentCode()))
         {
             element = owner.CreateElement(StringTable.hc(1835142680));
-            element.InnerText = this.GetSettings().GetDocumentCode();
+            element.InnerText = this.GetImporter().GetDocumentCode();
             node.AppendChild(element);
         }
         element = owner.CreateElement(StringTable.hc(1835184203));
@@ -325,11 +325,11 @@ internal sealed class InvoiceXmlExporter
         element.InnerText = StringTable.hc(1835142707);
         node.AppendChild(element);
         element = owner.CreateElement(StringTable.hc(1835142715));
-        // Rates two and one come from the settings and are the same for every invoice in the run.
-        element.InnerText = XmlConvert.ToString(this.GetSettings().GetRateTwo());
+        // Rates two and one come from the importer and are the same for every invoice in the run.
+        element.InnerText = XmlConvert.ToString(this.GetImporter().GetRateTwo());
         node.AppendChild(element);
         element = owner.CreateElement(StringTable.hc(1835142731));
-        element.InnerText = XmlConvert.ToString(this.GetSettings().GetRateOne());
+        element.InnerText = XmlConvert.ToString(this.GetImporter().GetRateOne());
         node.AppendChild(element);
 
         group = owner.CreateElement(StringTable.hc(1835142747));
@@ -352,14 +352,14 @@ internal sealed class InvoiceXmlExporter
         element.InnerText = XmlConvert.ToString((decimal)row[StringTable.hc(1835181720)]);
         group.AppendChild(element);
         // A zero third rate leaves the currency block out of the header totals entirely.
-        if (this.GetSettings().GetRateThree() != 0m)
+        if (this.GetImporter().GetRateThree() != 0m)
         {
             sub = owner.CreateElement(StringTable.hc(1835142825));
             group.AppendChild(sub);
             currency = owner.CreateElement(StringTable.hc(1835142850));
             sub.AppendChild(currency);
             element = owner.CreateElement(StringTable.hc(1835142865));
-            element.InnerText = XmlConvert.ToString(this.GetSettings().GetRateThree());
+            element.InnerText = XmlConvert.ToString(this.GetImporter().GetRateThree());
             currency.AppendChild(element);
             element = owner.CreateElement(StringTable.hc(1835142877));
             element.InnerText = XmlConvert.ToString((decimal)row[StringTable.hc(1835181876)]);
@@ -414,12 +414,12 @@ internal sealed class InvoiceXmlExporter
             // when the third rate is zero.
             sub = owner.CreateElement(StringTable.hc(1835142825));
             group.AppendChild(sub);
-            if (this.GetSettings().GetRateThree() != 0m)
+            if (this.GetImporter().GetRateThree() != 0m)
             {
                 currency = owner.CreateElement(StringTable.hc(1835142850));
                 sub.AppendChild(currency);
                 element = owner.CreateElement(StringTable.hc(1835142865));
-                element.InnerText = XmlConvert.ToString(this.GetSettings().GetRateThree());
+                element.InnerText = XmlConvert.ToString(this.GetImporter().GetRateThree());
                 currency.AppendChild(element);
                 element = owner.CreateElement(StringTable.hc(1835142877));
                 element.InnerText = XmlConvert.ToString((decimal)row[StringTable.hc(1835196255)]);
@@ -551,7 +551,7 @@ internal sealed class InvoiceXmlExporter
         node.AppendChild(itemsNode);
         // Item rows are matched by putting the header's key column text into the filter. An
         // invoice with no matching rows still gets an empty items element.
-        foreach (DataRow detail in this.GetSettings().GetDetailTable().Select(string.Format(StringTable.hc(1835142160), row[StringTable.hc(1835174392)].ToString())))
+        foreach (DataRow detail in this.GetImporter().GetDetailTable().Select(string.Format(StringTable.hc(1835142160), row[StringTable.hc(1835174392)].ToString())))
         {
             itemNode = owner.CreateElement(StringTable.hc(1835142184));
             itemsNode.AppendChild(itemNode);
