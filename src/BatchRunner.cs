@@ -90,12 +90,10 @@ internal sealed class BatchRunner
             }
         }
         // Counts from 1, so the first of three files shows as 1 of 3.
-        int aValueI = 1;
-        string aFilename = "";
-        foreach (string aValueC in Files)
+        int aNumber = 1;
+        foreach (string aFilename in Files)
         {
-            aFilename = aValueC;
-            ProgressForm.Text = string.Format(StringTable.Get(1835144187), aValueI.ToString(), Files.Count.ToString());
+            ProgressForm.Text = string.Format(StringTable.Get(1835144187), aNumber.ToString(), Files.Count.ToString());
             // The loop runs on the UI thread and blocks in WaitForExit, so the progress form gets
             // a chance to repaint here.
             System.Windows.Forms.Application.DoEvents();
@@ -140,7 +138,7 @@ internal sealed class BatchRunner
             }
             finally
             {
-                aValueI++;
+                aNumber++;
             }
         }
         prubehOK = true;

@@ -45,44 +45,38 @@ internal sealed class KeyValueStore
 	public int IndexOfKey(string aKey)
 	{
 		int theindex = -1;
-		int indexpp = 0;
+		int position = 0;
 		foreach (string anItem in fItemsList)
 		{
 			if (anItem.Length > aKey.Length)
 			{
 				if (anItem.StartsWith(aKey + StringTable.Get(1835178695)))
 				{
-					theindex = indexpp;
+					theindex = position;
 					break;
 				}
 			}
-			indexpp++;
+			position++;
 		}
 		return theindex;
 	}
 	public string ToText()
 	{
-		string oldValue = null;
-		string fComma = string.Empty;
-		foreach (string c in fItemsList)
+		string text = string.Empty;
+		foreach (string anItem in fItemsList)
 		{
-			oldValue = c;
-			fComma = fComma + oldValue + System.Environment.NewLine;
+			text = text + anItem + System.Environment.NewLine;
 		}
-		return fComma;
+		return text;
 	}
 	public void LoadFromText(string stringValue)
 	{
 		Clear();
-		
-                        // Empty lines are dropped. A value containing a newline is split into
-                        // separate entries.
-                        string[] aValues = stringValue.Split(new string[1] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries);
-                
-
-		foreach (string TrimTemp in aValues)
+		// Empty lines are dropped. A value containing a newline is split into separate entries.
+		string[] aLines = stringValue.Split(new string[1] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries);
+		foreach (string aLine in aLines)
 		{
-			fItemsList.Add(TrimTemp);
+			fItemsList.Add(aLine);
 		}
 	}
 }
