@@ -483,10 +483,9 @@ internal sealed class MainForm : Form
 		// Settings are saved before temporary files are removed. A failed delete is ignored so the
 		// remaining files are still tried.
 		SaveSettings();
-		string item = null;
 		foreach (string temporaryFile in GetContext().GetTemporaryFiles())
-		{	item = temporaryFile;
-			try { File.Delete(item); }
+		{
+			try { File.Delete(temporaryFile); }
 			catch { }
 		}
 	}
@@ -1078,7 +1077,7 @@ internal sealed class MainForm : Form
 		// Only VystaveneFaktury extends the dialog title.
 		if (dataType == ImportDataTypeEnum.VystaveneFaktury)
 			title += StringTable.Get(1835201873);
-		writer = new ExportWriter(GetContext(), FileFormat.Xml, GetContext().GetSettings().GetDataDirectory(), GetContext().GetSettings().GetDataFileName(), (ImportDataTypeEnum)comboBoxType.SelectedIndex);
+		writer = new ExportWriter(GetContext(), FileFormat.Xml, GetContext().GetSettings().GetDataDirectory(), GetContext().GetSettings().GetDataFileName(), dataType);
 		writer.SetTitle(title);
 		if (writer.SelectFile()) // manualni vyber
 			fileBoxDocument.FileName = writer.GetFileName();
