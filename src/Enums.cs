@@ -60,13 +60,13 @@ internal enum FileFormat : int
     Zasoby,
     Banka,
     Xml,
-    item0,
-    item1,
-    item2,
-    item3,
-    item4,
-    item5,
-    item6
+    ItemFour,
+    ItemFive,
+    ItemSix,
+    ItemOne,
+    ItemTwo,
+    ItemThree,
+    DocumentCodes
 }
 
 /// <summary>

@@ -338,7 +338,7 @@ internal sealed class XmlInvoiceImporter
     private bool ValidateLookups()
     {
         bool result = false;
-        ExportWriter documentCodes = new ExportWriter(GetImportContext(), FileFormat.item6, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
+        ExportWriter documentCodes = new ExportWriter(GetImportContext(), FileFormat.DocumentCodes, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
 
         if (!documentCodes.Load())
         {
@@ -552,7 +552,7 @@ internal sealed class XmlInvoiceImporter
             itemOneLoader.Load();
         }
 
-        itemOneWriter = new ExportWriter(GetImportContext(), FileFormat.item3, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
+        itemOneWriter = new ExportWriter(GetImportContext(), FileFormat.ItemOne, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemOneWriter.Load())
         {
             SetLastError(itemOneWriter.GetError());
@@ -565,7 +565,7 @@ internal sealed class XmlInvoiceImporter
             itemTwoLoader.Load();
         }
 
-        itemTwoWriter = new ExportWriter(GetImportContext(), FileFormat.item4, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
+        itemTwoWriter = new ExportWriter(GetImportContext(), FileFormat.ItemTwo, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemTwoWriter.Load())
         {
             SetLastError(itemTwoWriter.GetError());
@@ -578,7 +578,7 @@ internal sealed class XmlInvoiceImporter
             itemThreeLoader.Load();
         }
 
-        itemThreeWriter = new ExportWriter(GetImportContext(), FileFormat.item5, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
+        itemThreeWriter = new ExportWriter(GetImportContext(), FileFormat.ItemThree, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemThreeWriter.Load())
         {
             SetLastError(itemThreeWriter.GetError());
@@ -591,7 +591,7 @@ internal sealed class XmlInvoiceImporter
             itemFourLoader.Load();
         }
 
-        itemFourWriter = new ExportWriter(GetImportContext(), FileFormat.item0, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
+        itemFourWriter = new ExportWriter(GetImportContext(), FileFormat.ItemFour, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemFourWriter.Load())
         {
             SetLastError(itemFourWriter.GetError());
@@ -604,7 +604,7 @@ internal sealed class XmlInvoiceImporter
             itemFiveLoader.Load();
         }
 
-        itemFiveWriter = new ExportWriter(GetImportContext(), FileFormat.item1, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
+        itemFiveWriter = new ExportWriter(GetImportContext(), FileFormat.ItemFive, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemFiveWriter.Load())
         {
             SetLastError(itemFiveWriter.GetError());
@@ -617,7 +617,7 @@ internal sealed class XmlInvoiceImporter
             itemSixLoader.Load();
         }
 
-        itemSixWriter = new ExportWriter(GetImportContext(), FileFormat.item2, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
+        itemSixWriter = new ExportWriter(GetImportContext(), FileFormat.ItemSix, GetImportContext().GetSettings().GetDataDirectory(), GetImportContext().GetSettings().GetDataFileName(), GetImportDataType());
         if (!itemSixWriter.Load())
         {
             SetLastError(itemSixWriter.GetError());
